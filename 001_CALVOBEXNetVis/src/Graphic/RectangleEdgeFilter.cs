@@ -1,0 +1,15 @@
+namespace CALVOBEX.NetVis.Graphic
+{
+    /// <summary>
+    /// Per-corner bit flags, combined with | to choose which corners are rounded.
+    /// </summary>
+    public enum RectangleEdgeFilter
+    {
+        None = 0,
+        TopLeft = 1,
+        TopRight = 2,
+        BottomLeft = 4,
+        BottomRight = 8,
+        All = TopLeft | TopRight | BottomLeft | BottomRight,
+    }
+}
