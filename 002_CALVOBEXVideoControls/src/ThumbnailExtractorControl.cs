@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using CALVOBEX.Graphic;
+using CALVOBEX.NetVis.Graphic;
 
 namespace CALVOBEX.Video.Controls;
 
