@@ -314,6 +314,8 @@ namespace CALVOBEX.Video
             using (var attributes = new ImageAttributes())
             {
                 attributes.SetColorMatrix(new ColorMatrix { Matrix33 = Math.Min(255, layoutImage.Opacity) / 255f });
+                // Mirrors at the edges, so a scaled image does not fade out there.
+                attributes.SetWrapMode(WrapMode.TileFlipXY);
                 var size = layoutImage.Size.Width > 0 && layoutImage.Size.Height > 0 ? layoutImage.Size : img.Size;
                 switch (layoutImage.ScaleMode)
                 {

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 namespace VideoThumbnailer {
     public partial class frmVideoThumbnailer {
         private CancellationTokenSource _scanCancel;
+        private Task _scan = Task.CompletedTask;
 
         /// <summary>
         /// "N files in list." and the Generate tab's titles: their Tag with % replaced by the count.
@@ -70,7 +71,7 @@ namespace VideoThumbnailer {
             mnuFilesAddFolder.Enabled = false;
             lbStatus.Text = "Scanning " + string.Join(", ", list) + "...";
             var scan = Task.Run(() => list.SelectMany(f => FindVideos(f, cancel.Token)).ToList());
-            return scan.ContinueWith(t => {
+            return _scan = scan.ContinueWith(t => {
                 int added = AddFiles(t.Result);
                 cmdStopFileScanner.Visible = false;
                 mnuFilesAddFolder.Enabled = true;
@@ -83,7 +84,6 @@ namespace VideoThumbnailer {
         }
 
         private void ctxFiles_Opening(object sender, System.ComponentModel.CancelEventArgs e) {
-            mnuFilesAddFolder.Enabled = !cmdStopFileScanner.Visible;
             mnuFilesRemove.Enabled = lstFiles.SelectedItems.Count > 0;
             mnuFilesClear.Enabled = lstFiles.Items.Count > 0;
             mnuFilesMakePreview.Enabled = lstFiles.SelectedItems.Count > 0;
