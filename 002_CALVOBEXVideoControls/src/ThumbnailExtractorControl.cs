@@ -342,15 +342,10 @@ public class ThumbnailExtractorControl : UserControl
     /// </summary>
     public void Start()
     {
-        // Starting is only allowed from Stopped. Calls while Running or Paused do nothing.
+        // Starting is only allowed from Stopped. Calls while Running or Paused do nothing. A
+        // worker that finds the queue already empty still starts, so it ends Idle.
         if (_CR != null && _CR.State == cThumbnailCreator.RunStates.Stopped)
         {
-            // queue empty
-            if (_CR.Queue?.Count < 1)
-            {
-                return;
-            }
-
             if (AutoFrameText)
             {
                 lbCurFrame.Text = "Preparing...";

@@ -835,7 +835,7 @@ namespace VideoThumbnailer
 		{
 			return new cThumbnailFont()
 			{
-				Colors = { Color = Color.FromArgb(BR.ReadInt32()), OutlineColor = Color.FromArgb(BR.ReadInt32()), ShadowColor = Color.FromArgb(BR.ReadInt32()) }, Font = new Font(BR.ReadString(), (float)BR.ReadDouble(), (FontStyle)BR.ReadInt32()), Margin = BR.ReadInt32(), Outline = BR.ReadBoolean(), OutlineSize = (float)BR.ReadInt32(), Shadow = BR.ReadBoolean(), ShadowOffset = this.ReadPoint(BR), SmoothingMode = (SmoothingMode)BR.ReadInt32(), StringFormat = { Alignment = (StringAlignment)BR.ReadInt32(), LineAlignment = (StringAlignment)BR.ReadInt32() }, TextRenderingHint = (System.Drawing.Text.TextRenderingHint)BR.ReadInt32()
+				Colors = { Color = Color.FromArgb(BR.ReadInt32()), OutlineColor = Color.FromArgb(BR.ReadInt32()), ShadowColor = Color.FromArgb(BR.ReadInt32()) }, Font = new Font(BR.ReadString(), (float)BR.ReadDouble(), (FontStyle)BR.ReadInt32()), Margin = BR.ReadInt32(), Outline = BR.ReadBoolean(), OutlineSize = BR.ReadSingle(), Shadow = BR.ReadBoolean(), ShadowOffset = this.ReadPoint(BR), SmoothingMode = (SmoothingMode)BR.ReadInt32(), StringFormat = { Alignment = (StringAlignment)BR.ReadInt32(), LineAlignment = (StringAlignment)BR.ReadInt32() }, TextRenderingHint = (System.Drawing.Text.TextRenderingHint)BR.ReadInt32()
 			};
 		}
 
@@ -1005,15 +1005,16 @@ namespace VideoThumbnailer
 				if (this.OutputFileOptions.SaveImagesToSeparateFolder == true)
 				{
 					of = Path.GetFullPath(of);
-					var dirs = of.Split(new[] { "\\" }, StringSplitOptions.RemoveEmptyEntries);
-					string ofDir = this.OutputFileOptions.SaveImagesToFolder + (this.OutputFileOptions.SaveImagesToFolder.Substring(this.OutputFileOptions.SaveImagesToFolder.Length - 1, 1) == @"\" ? "" : @"\");
+					var dirs = of.Split(new[] { Path.DirectorySeparatorChar.ToString() }, StringSplitOptions.RemoveEmptyEntries);
+					string ofDir = this.OutputFileOptions.SaveImagesToFolder + (this.OutputFileOptions.SaveImagesToFolder.Substring(this.OutputFileOptions.SaveImagesToFolder.Length - 1, 1) == Path.DirectorySeparatorChar.ToString() ? "" : Path.DirectorySeparatorChar.ToString());
 					string ofFil = Path.GetFileName(of);
 
 					//Build source folder structure
 					if (this.OutputFileOptions.BuildSourceFolderStructure)
 					{
-						for (int i = 1, loopTo = dirs.Length - 2; i <= loopTo; i++)
-							ofDir += dirs[i] + @"\";
+						// dirs[0] is the drive on Windows; a Unix path has none to leave out.
+						for (int i = of.StartsWith("/") ? 0 : 1, loopTo = dirs.Length - 2; i <= loopTo; i++)
+							ofDir += dirs[i] + Path.DirectorySeparatorChar;
 					}
 
 					//Create output directory structure?

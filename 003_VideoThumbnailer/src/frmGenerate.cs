@@ -260,8 +260,8 @@ namespace VideoThumbnailer
             this.MaxFiles = _files.Count;
 
             ThumbnailExtractorControl ctl = null;
-            // The queue is filled before any worker is started, so no worker finds it empty at
-            // start-up.
+            // The queue is filled before any worker is started; a worker that finds it already
+            // emptied by the others ends Idle at once.
             foreach (cThumbnailFile txtfile in _files)
                 this.fileQueue.Enqueue(txtfile);
 
@@ -621,7 +621,8 @@ namespace VideoThumbnailer
 
         private void PauseContinueAll()
         {
-            foreach (ThumbnailExtractorControl ctl in panel1.Controls)
+            // Workers live on the form itself in console mode and in panel1 otherwise.
+            foreach (ThumbnailExtractorControl ctl in (_consoleMode ? this.Controls : panel1.Controls).OfType<ThumbnailExtractorControl>())
             {
                 ctl.PauseContinue();
             }

@@ -102,9 +102,11 @@ namespace VideoThumbnailer.Tests
         {
             foreach (Control c in parent.Controls)
             {
-                if (c is Button b && b.Text.Replace("&", "") == text && b.Enabled)
+                if (c is Button b && b.Text.Replace("&", "") == text && b.CanSelect)
                 {
-                    b.PerformClick();
+                    // Clicked after the timer's tick returns: a click that opens a modal
+                    // window would otherwise hold the tick, and Mono fires no tick meanwhile.
+                    b.BeginInvoke(new Action(b.PerformClick));
                     return true;
                 }
                 if (Press(c, text)) return true;
