@@ -16,7 +16,7 @@ namespace VideoThumbnailer.Tests
     /// The main window as the program starts it: its tabs, menus and preview.
     /// </summary>
     [TestFixture]
-    public class MainWindowTests
+    public partial class MainWindowTests
     {
         private static string _dir;
         private static string _video;

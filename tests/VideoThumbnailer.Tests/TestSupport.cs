@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -94,6 +95,15 @@ namespace VideoThumbnailer.Tests
                 };
                 timer.Start();
                 action();
+            }
+        }
+
+        public static IEnumerable<T> Find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T t) yield return t;
+                foreach (var inner in Find<T>(c)) yield return inner;
             }
         }
 
