@@ -265,9 +265,9 @@ namespace CALVOBEX.Video
             // start in one column after the widest of them.
             int longest = lines.Max(l => l[0].Length);
             var names = lines.Select(l => l[0].Length == 0 ? "" : l[0].PadRight(longest, layout.SheetFileInfoLinePaddingChar) + ": ").ToList();
-            float nameWidth = names.Max(n => g.MeasureString(n, prop.Font).Width);
-            using (var sf = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisPath })
+            using (var sf = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.MeasureTrailingSpaces) { Trimming = StringTrimming.EllipsisPath })
             {
+                float nameWidth = names.Max(n => g.MeasureString(n, prop.Font, int.MaxValue, sf).Width);
                 for (int i = 0; i < lines.Count; i++)
                 {
                     float y = rc.Y + i * lineHeight;
