@@ -270,6 +270,33 @@ namespace VideoThumbnailer.Tests
             Assert.That(window.Text, Is.EqualTo($"Preview ({Preview.Width} x {Preview.Height})"));
         }
 
+        /// <summary>Answers a file dialog with the path (its file-name box, then Save or Open).</summary>
+        private static void AnswerFileDialog(Form dialog, string path)
+        {
+            Find<ComboBox>(dialog).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            if (!Press(dialog, "Save")) Press(dialog, "Open");
+        }
+
+        [Test]
+        public void SaveAsWritesTheSheetAndExportWritesTheList()
+        {
+            string folder = NewFolder(), png = Path.Combine(folder, "sheet.png"), list = Path.Combine(folder, "list.txt");
+            WithDialogs(() => Call(_form, "mnuPreviewSaveAs_Click", null, EventArgs.Empty), f =>
+            {
+                Find<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDownList && c.Items.Count == 5).SelectedIndex = 1;
+                AnswerFileDialog(f, png);
+            }, _form);
+            using (var saved = Image.FromFile(png))
+            {
+                Assert.That(saved.RawFormat.Guid, Is.EqualTo(System.Drawing.Imaging.ImageFormat.Png.Guid));
+                Assert.That(saved.Size, Is.EqualTo(Preview.Size));
+            }
+
+            Call(_form, "AddFiles", new[] { "/v/b.mp4", "/v/a.mp4" } as IEnumerable<string>, true);
+            WithDialogs(() => Call(_form, "cmdExportFileList_Click", null, EventArgs.Empty), f => AnswerFileDialog(f, list), _form);
+            Assert.That(File.ReadAllLines(list), Is.EqualTo(new[] { "/v/b.mp4", "/v/a.mp4" }));
+        }
+
         [Test]
         public void LoadedOptionsFillEveryLayoutControlWithoutRedrawing()
         {
