@@ -44,7 +44,9 @@ namespace VideoThumbnailer.Tests
             public bool AllOnUiThread = true;
         }
 
-        private static (cThumbnailCreator, Run) Start(cThumbnailLayout layout, eBlankFrameDetectionModes mode, params string[] files)
+        private static (cThumbnailCreator, Run) Start(cThumbnailLayout layout, eBlankFrameDetectionModes mode, params string[] files) => Start(layout, mode, false, files);
+
+        private static (cThumbnailCreator, Run) Start(cThumbnailLayout layout, eBlankFrameDetectionModes mode, bool deInterlace, params string[] files)
         {
             var queue = new ConcurrentQueue<cThumbnailFile>(files.Select(f => new cThumbnailFile(f)));
             var creator = new cThumbnailCreator { LayoutOptions = layout, BlankDetectionMode = mode, Queue = queue };
@@ -55,7 +57,7 @@ namespace VideoThumbnailer.Tests
             creator.OnError += (s, f, ex) => note("error");
             creator.OnNewThumbnail += (s, bmp, f, i, max, pct, fps, el) => { note("thumbnail"); run.Done.Add(f); run.Sheets.Add(bmp); };
             creator.OnComplete += s => { note("complete"); run.Complete = true; };
-            creator.GenerateThumbnails(false);
+            creator.GenerateThumbnails(deInterlace);
             return (creator, run);
         }
 
@@ -90,14 +92,14 @@ namespace VideoThumbnailer.Tests
         public void UnreadableFileErrorsAndTheNextStillGetsItsSheet()
         {
             string bad = MakeUnreadable(Path.Combine(_dir, "broken.mp4"));
-            var (creator, run) = Start(Small(), eBlankFrameDetectionModes.Disabled, bad, _video);
+            var (creator, run) = Start(Small(), eBlankFrameDetectionModes.Disabled, true, bad, _video);
             WaitUntil(() => run.Complete, 60, "the run");
 
             Assert.That(run.Done[0].HasError, Is.True);
             Assert.That(run.Done[0].Error, Is.Not.Empty);
             Assert.That(run.Sheets[0], Is.Null);
             Assert.That(run.Events.Take(3), Is.EqualTo(new[] { "before 0/2", "error", "thumbnail" }));
-            Assert.That(run.Done[1].HasError, Is.False);
+            Assert.That(run.Done[1].HasError, Is.False, "frames read de-interlaced: " + run.Done[1].Error);
             Assert.That(run.Done[1].Processed, Is.True);
             Assert.That(run.Sheets[1], Is.Not.Null);
         }
