@@ -229,7 +229,7 @@ namespace CALVOBEX.Video
                     file.HasError = true;
                     file.Error = $"{file.BadFrames} of {total} frames could not be read.";
                     Log($"Bad frame {i + 1} at {time}: {file.InputFilePath}");
-                    Raise(() => OnNewFrame?.Invoke(this, frame, file.InputFilePath, FormatTime(time), Fps, pct, false, true));
+                    Raise(() => OnNewFrame?.Invoke(this, frame, file.InputFilePath, cThumbnailRenderer.FormatDuration(time), Fps, pct, false, true));
                     continue;
                 }
 
@@ -238,7 +238,7 @@ namespace CALVOBEX.Video
                 for (int retry = 0; retry < BlankFrameRetries && BlankDetectionMode != eBlankFrameDetectionModes.Disabled && IsBlank(frame.Bmp); retry++)
                 {
                     Log($"Blank frame {i + 1} at {frame.Time}: {file.InputFilePath}");
-                    Raise(() => OnNewFrame?.Invoke(this, frame, file.InputFilePath, FormatTime(frame.Time), Fps, pct, false, true));
+                    Raise(() => OnNewFrame?.Invoke(this, frame, file.InputFilePath, cThumbnailRenderer.FormatDuration(frame.Time), Fps, pct, false, true));
                     var later = frame.Time + TimeSpan.FromSeconds(seconds / (total + 1) / (BlankFrameRetries + 1));
                     var bmp = later.TotalSeconds < seconds ? ReadFrame(file.InputFilePath, later, deInterlace) : null;
                     _framesRead++;
@@ -246,11 +246,11 @@ namespace CALVOBEX.Video
                     frame.Bmp.Dispose();
                     frame.Bmp = bmp;
                     frame.Time = later;
-                    Raise(() => OnNewFrame?.Invoke(this, frame, file.InputFilePath, FormatTime(frame.Time), Fps, pct, true, false));
+                    Raise(() => OnNewFrame?.Invoke(this, frame, file.InputFilePath, cThumbnailRenderer.FormatDuration(frame.Time), Fps, pct, true, false));
                 }
 
                 file.GoodFrames++;
-                Raise(() => OnNewFrame?.Invoke(this, frame, file.InputFilePath, FormatTime(frame.Time), Fps, pct, false, false));
+                Raise(() => OnNewFrame?.Invoke(this, frame, file.InputFilePath, cThumbnailRenderer.FormatDuration(frame.Time), Fps, pct, false, false));
             }
         }
 
@@ -311,8 +311,6 @@ namespace CALVOBEX.Video
                 }
             }
         }
-
-        private static string FormatTime(TimeSpan t) => $"{(int)t.TotalHours:00}:{t.Minutes:00}:{t.Seconds:00}";
 
         private void SetState(RunStates state)
         {
