@@ -158,11 +158,12 @@ namespace VideoThumbnailer
         private async void frmGenerate_Load(object sender, EventArgs e)
         {
             PrepareFiles();
-            // The body is marshalled back with Invoke, so it runs on the UI thread after Load has
-            // returned and the form is shown.
+            // The body is marshalled back with BeginInvoke, so it runs on the UI thread after Load
+            // has returned and the form is shown (under Mono, Invoke from another thread during
+            // Load runs the body on that thread).
             await Task.Run(() =>
             {
-                this.Invoke(new Action(() => {
+                this.BeginInvoke(new Action(() => {
                     win32Native.SetForeground(this);
                     // When PrepareFiles leaves no files, because all were skipped or the
                     // preparation was cancelled, the form goes straight to its finished state with

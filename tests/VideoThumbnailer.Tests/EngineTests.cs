@@ -141,9 +141,13 @@ namespace VideoThumbnailer.Tests
             WaitUntil(() => run.Events.Contains("frame"), 60, "a frame");
             creator.Pause();
             Assert.That(creator.State, Is.EqualTo(cThumbnailCreator.RunStates.Paused));
-            Thread.Sleep(300);
-            Application.DoEvents();
-            int frames = run.Events.Count;
+            // The frame being read when Pause came is still reported; wait until none comes.
+            int frames;
+            do
+            {
+                frames = run.Events.Count;
+                for (int i = 0; i < 10; i++) { Thread.Sleep(70); Application.DoEvents(); }
+            } while (run.Events.Count != frames);
             Thread.Sleep(1000);
             Application.DoEvents();
             Assert.That(run.Events.Count, Is.EqualTo(frames), "no frame is read while paused");
