@@ -29,7 +29,7 @@ namespace VideoThumbnailer {
         /// <summary>
         /// The options file, in the folder of the log.
         /// </summary>
-        internal static string OptionsFilePath => Path.Combine(Path.GetDirectoryName(new cOptions().GetLogFilePath()), "options.dat");
+        private string OptionsFilePath => Path.Combine(Path.GetDirectoryName(_Options.GetLogFilePath()), "options.dat");
 
         private void frmVideoThumbnailer_Load(object sender, EventArgs e) {
             string folder = Path.GetDirectoryName(OptionsFilePath);
