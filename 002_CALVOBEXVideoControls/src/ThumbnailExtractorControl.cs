@@ -212,6 +212,8 @@ public class ThumbnailExtractorControl : UserControl
         set
         {
             _renderEnabled = value;
+            // The placeholder is released when replaced; the back buffer is kept for reuse.
+            if (picFrame.Image != _backBuffer) picFrame.Image?.Dispose();
 
             if (_renderEnabled)
             {
@@ -229,14 +231,16 @@ public class ThumbnailExtractorControl : UserControl
                 g.SmoothingMode = SmoothingMode.HighQuality;
                 g.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
-                var sf = new StringFormat
+                using var sf = new StringFormat
                 {
                     Alignment = StringAlignment.Center,
                     LineAlignment = StringAlignment.Center
                 };
 
                 g.Clear(BackColor);
-                g.DrawStringOutlined("Rendering off!", new System.Drawing.RectangleF(0, 0, bmp.Width, bmp.Height), new Font("Tahoma", 16), sf, new Pen(Brushes.Black, 3), Brushes.White);
+                using var font = new Font("Tahoma", 16);
+                using var pen = new Pen(Brushes.Black, 3);
+                g.DrawStringOutlined("Rendering off!", new System.Drawing.RectangleF(0, 0, bmp.Width, bmp.Height), font, sf, pen, Brushes.White);
             }
 
             picFrame.Image = bmp;
@@ -303,15 +307,15 @@ public class ThumbnailExtractorControl : UserControl
         {
             if (seeking)
             {
-                lbCurFrame.Text = pct.ToString("0.0") + "% Done. (" + frame.FrameNumber + "/" + frame.TotalFrames + " frames) - " + fps.ToString("0.0") + " FPS " + status;
+                lbCurFrame.Text = pct.ToString("0.0") + "% Done. (" + frame?.FrameNumber + "/" + frame?.TotalFrames + " frames) - " + fps.ToString("0.0") + " FPS " + status;
             }
             else if (badFrame)
             {
-                lbCurFrame.Text = pct.ToString("0.0") + "% Done. (" + frame.FrameNumber + "/" + frame.TotalFrames + " frames) - " + fps.ToString("0.0") + " FPS " + status + " (Bad Frame!)";
+                lbCurFrame.Text = pct.ToString("0.0") + "% Done. (" + frame?.FrameNumber + "/" + frame?.TotalFrames + " frames) - " + fps.ToString("0.0") + " FPS " + status + " (Bad Frame!)";
             }
             else
             {
-                lbCurFrame.Text = pct.ToString("0.0") + "% Done. (" + frame.FrameNumber + "/" + frame.TotalFrames + " frames) - " + fps.ToString("0.0") + " FPS " + status;
+                lbCurFrame.Text = pct.ToString("0.0") + "% Done. (" + frame?.FrameNumber + "/" + frame?.TotalFrames + " frames) - " + fps.ToString("0.0") + " FPS " + status;
             }
         }
 

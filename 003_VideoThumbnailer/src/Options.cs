@@ -161,11 +161,11 @@ namespace VideoThumbnailer
 		public string SupportedVideoExtensions => "*.3gp;*.3g2;*.asf;*.wmv;*.avi;*.divx;*.evo;*.f4v;*.flv;*.mkv;*.mk3d;*.mp4;*.mpg;*.mpeg;*.m2p;*.ps;*.ts;*.m2ts;*.mxf;*.ogg;*.ogv;*.ogx;*.org;*.mov;*.qt;*.rmvb;*.vob;*.webm;*.mka;*.m1v;*.mpe;*.m2v;*.mpv2;*.mp2v;*.mp2;*.m2t;*.mts;*.pva;*.tp;*.tpr;*.m4v;*.mp4v;*.mpv4;*.m4a;*.3gpp;*.3gp2;*.hdmov";
 
 		//Gets a semicolon-separated list of all supported image file extensions
-		public const string supported_image_save_extensions = "*.jpg;*.gif;*.bmp;*.*.jpeg;*.tif;*.tiff;*.png";
+		public const string supported_image_save_extensions = "*.jpg;*.gif;*.bmp;*.jpeg;*.tif;*.tiff;*.png";
 		public string SupportedImageSaveExtensions => supported_image_save_extensions;
 
 		//Gets a semicolon-separated list of all supported image file extensions
-		public const string supported_image_load_extensions = "*.jpg;*.gif;*.bmp;*.*.jpeg;*.tif;*.tiff;*.png;*.wmf;*.emf;*.ico";
+		public const string supported_image_load_extensions = "*.jpg;*.gif;*.bmp;*.jpeg;*.tif;*.tiff;*.png;*.wmf;*.emf;*.ico";
 		public string SupportedImageLoadExtensions => supported_image_load_extensions;
 
 		#endregion

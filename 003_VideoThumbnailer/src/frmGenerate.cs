@@ -143,7 +143,7 @@ namespace VideoThumbnailer
         private void UpdateWindowSettings()
         {
             // Size and location are saved only in the Normal state, so a maximised window does not
-            // overwrite them. A minimised state is never saved.
+            // overwrite them. The state is saved unless minimised.
             if (this.WindowState == FormWindowState.Normal)
             {
                 VideoThumbnailer.Properties.Settings.Default.grSize = this.Size;
@@ -151,7 +151,7 @@ namespace VideoThumbnailer
                 VideoThumbnailer.Properties.Settings.Default.grLocationL = this.Location.X;
                 VideoThumbnailer.Properties.Settings.Default.grLocationT = this.Location.Y;
             }
-            else if (this.WindowState != FormWindowState.Minimized)
+            if (this.WindowState != FormWindowState.Minimized)
                 VideoThumbnailer.Properties.Settings.Default.grState = (int)this.WindowState;
         }
 
@@ -387,7 +387,7 @@ namespace VideoThumbnailer
             {
                 AddConsoleLine(FileStatus.Skipped, $"\"{file.InputFilePath}\"", true);
                 Skipped++;
-                log.Add(new string[] { file.InputFilePath, file.ThumbnailFilePath, file.Skip.ToString(), file.Error });
+                log.Add(new string[] { file.InputFilePath, file.ThumbnailFilePath, FileErrors.Skipped.ToString(), file.Error });
                 _files.Remove(file);
 
                 return;
@@ -502,10 +502,10 @@ namespace VideoThumbnailer
             // Frames per second uses every frame reported by every worker since startTime, so it
             // is a combined rate across all threads.
             this.ffps = ((TotalFramesDone / (float)generationTime.TotalSeconds));
-            // The time left is the rolling average seconds per file times the files still queued.
-            // For example, an average of 12 s with 40 files queued gives 480 s, shown as 0d 00h
-            // 08m 00s.
-            this.ETA = TimeSpan.FromSeconds(averageSeconds * fileQueue.Count);
+            // The time left is the rolling average seconds per file times the files still queued,
+            // shared by the threads. For example, an average of 12 s with 40 files queued and one
+            // thread gives 480 s, shown as 0d 00h 08m 00s.
+            this.ETA = TimeSpan.FromSeconds(averageSeconds * fileQueue.Count / _options.NumberOfThreads);
 
             // The branches below are tested in order. A file that errored with zero good frames is
             // counted as an error and then marked skipped, so it is also counted in Skipped below.

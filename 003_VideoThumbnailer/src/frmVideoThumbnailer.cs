@@ -19,7 +19,8 @@ namespace VideoThumbnailer {
             Files = new List<string>();
             foreach (string s in File.ReadAllLines(textfilePath)) {
                 // A line is kept only if the whole path has no invalid path chars and its
-                // file-name part has no invalid file-name chars; an empty line passes both tests.
+                // file-name part has no invalid file-name chars; a blank line is passed over.
+                if (string.IsNullOrWhiteSpace(s)) continue;
                 if (s.IndexOfAny(Path.GetInvalidPathChars()) == -1 && Path.GetFileName(s).IndexOfAny(Path.GetInvalidFileNameChars()) == -1) {
                     Files.Add(s);
                 } else {
@@ -36,10 +37,9 @@ namespace VideoThumbnailer {
 
             //remove double entries
             foreach (string s in lstFiles.Items) {
-                // List.Remove drops only the first match, so a path listed twice in the text file
-                // keeps one copy here.
+                // Every copy is dropped, so a path listed twice in the text file is not kept here.
                 if (Files.Contains(s)) {
-                    Files.Remove(s); //remove new entry / double entry, as it already exsist
+                    Files.RemoveAll(f => f == s); //remove new entry / double entry, as it already exsist
                 }
             }
 
@@ -95,6 +95,7 @@ namespace VideoThumbnailer {
                 }
                 File.WriteAllLines(dlg.FileName, list.ToArray());
             }
+            dlg.Dispose();
         }
 
         private void mnuPresetsFolder_Click(object sender, EventArgs e) {

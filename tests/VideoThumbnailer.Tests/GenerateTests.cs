@@ -159,6 +159,8 @@ namespace VideoThumbnailer.Tests
             Call(frm, "cmdPause_Click", null, EventArgs.Empty);
             Assert.That(workers.Select(w => w.State), Is.All.EqualTo(cThumbnailCreator.RunStates.Paused));
             Assert.That(Get<Button>(frm, "cmdPause").Text, Is.EqualTo("Continue"));
+            Call(workers[0], "_CR_OnNewFrame", workers[0], null, _clips[0], "", 0f, 50f, false, true);
+            Assert.That(workers[0].TextFrame, Does.EndWith("(Bad Frame!)"), "a frame event without a frame");
             Call(frm, "cmdPause_Click", null, EventArgs.Empty);
             WaitUntil(() => Get<Button>(frm, "cmdCancel").Text == "Close", 120, "the end of the run");
             Assert.That(Directory.GetFiles(_out).Length, Is.EqualTo(3));

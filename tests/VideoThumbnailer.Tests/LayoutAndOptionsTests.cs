@@ -120,6 +120,9 @@ namespace VideoThumbnailer.Tests
             PreviewOf(_video);
             foreach (var (what, change) in changes)
                 Assert.That(Changes(change), Is.True, what);
+            var picker = C<ColorPicker>("_PropertyForeColor");
+            picker.InnerBoderGab = 3;
+            Assert.That(picker.Padding.Bottom, Is.EqualTo(3), "docked children reach the inner border");
         }
 
         [Test]

@@ -258,6 +258,12 @@ namespace VideoThumbnailer.Tests
             var box = C<ZoomPictureBox>("picPreview");
             Call(_form, "picPreview_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
             Assert.That(box.SizeMode, Is.EqualTo(ZoomPictureBox.SizeModes.Normal));
+            box.Zoom = 150;
+            Assert.That(Get<PictureBox>(box, "pic").Width, Is.EqualTo((int)(Preview.Width / 100F * 150)));
+            box.AutoScrollPosition = new Point(20, 10);
+            Call(box, "ZoomPictureBox_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Call(box, "ZoomPictureBox_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.That(box.AutoScrollPosition, Is.EqualTo(new Point(-20, -10)), "a click keeps the scroll position");
             Call(_form, "mnuZoomMode_Click", null, EventArgs.Empty);
             Assert.That(box.SizeMode, Is.EqualTo(ZoomPictureBox.SizeModes.Fit));
 

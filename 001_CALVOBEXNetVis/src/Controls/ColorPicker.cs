@@ -535,9 +535,11 @@ namespace CALVOBEX.NetVis.Controls
                         Graphic.GraphicsExtension.DrawRoundedRectangle(bmpGraphics, new Pen(_InnerBoderShadowColor), rcInnerBorderShadow, GetInnerRadius(rcInnerBorder.Height), contourFilterAll);
                         Graphic.GraphicsExtension.DrawRoundedRectangle(bmpGraphics, new Pen(_InnerBorderColor), rcInnerBorder, GetInnerRadius(rcInnerBorder.Height), contourFilterAll);
                     }
+                    if (txtMask != null) txtMask.Dispose();
                 }
 
                 e.Graphics.DrawImageUnscaledAndClipped(bmp, rc);
+                bmp.Dispose();
             }
             catch (Exception ex)
             {
@@ -579,7 +581,7 @@ namespace CALVOBEX.NetVis.Controls
                 int l = _InnerBorderGab;
                 int r = _InnerBorderGab;
                 int b = (int)(textSize.Height + _InnerBorderGab);
-                int bottom = this.ClientRectangle.Height - (int)(this.ClientRectangle.Height - (textSize.Height + (_InnerBorderGab * 2)) - 1f);
+                int bottom = _InnerBorderGab;
                 this.Padding = new Padding(l, b, r, bottom);
             }
         }
@@ -602,7 +604,8 @@ namespace CALVOBEX.NetVis.Controls
         /// </summary>
         private void ColorPicker_SizeChanged(object sender, EventArgs e)
         {
-            ColorPicker_Paint(this, new PaintEventArgs(this.CreateGraphics(), this.ClientRectangle));
+            using (Graphics g = this.CreateGraphics())
+                ColorPicker_Paint(this, new PaintEventArgs(g, this.ClientRectangle));
         }
 
         private void ColorPicker_Load(object sender, EventArgs e)

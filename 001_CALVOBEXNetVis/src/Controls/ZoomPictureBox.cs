@@ -93,7 +93,8 @@ namespace CALVOBEX.NetVis.Controls
                     break;
                 case SizeModes.Normal:
                     pic.Dock = DockStyle.None;
-                    pic.SizeMode = PictureBoxSizeMode.AutoSize;
+                    // The picture is sized to the zoom below and the image stretched over it.
+                    pic.SizeMode = PictureBoxSizeMode.StretchImage;
                     if (Image != null)
                     {
                         pic.Width = (int)((pic.Image.Width / 100.0F) * _Zoom);
@@ -179,6 +180,9 @@ namespace CALVOBEX.NetVis.Controls
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
                 _prevScrollPoint = e.Location;
+                // A click without a drag sets back the scroll position it started from.
+                pointX = -this.AutoScrollPosition.X;
+                pointY = -this.AutoScrollPosition.Y;
             }
         }
 
