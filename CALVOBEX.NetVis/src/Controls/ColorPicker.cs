@@ -304,8 +304,8 @@ namespace CALVOBEX.NetVis.Controls
             {
                 BeforeColorDialog();
             }
-            // The dialog reads its custom colours from the same store it writes back to at 312,
-            // either the static one or the per-instance one.
+            // The dialog reads its custom colours from the same store it writes back to once a
+            // colour is accepted, either the static one or the per-instance one.
             ColorDialog ColorPickerDialog = new ColorDialog();
             if (_GlobalCustomColors)
             {
@@ -386,7 +386,7 @@ namespace CALVOBEX.NetVis.Controls
             }
             try
             {
-                // Everything is drawn off-screen first and copied to the screen once at 479.
+                // Everything is drawn off-screen first and copied to the screen once at the end.
                 Bitmap bmp = new Bitmap(rc.Width, rc.Height);
                 using (Graphics bmpGraphics = Graphics.FromImage(bmp))
                 {
@@ -578,11 +578,8 @@ namespace CALVOBEX.NetVis.Controls
             using (Graphics gfx = Graphics.FromHwnd(this.Handle))
             {
                 SizeF textSize = gfx.MeasureString(this.Text, this.Font);
-                int l = _InnerBorderGab;
-                int r = _InnerBorderGab;
-                int b = (int)(textSize.Height + _InnerBorderGab);
-                int bottom = _InnerBorderGab;
-                this.Padding = new Padding(l, b, r, bottom);
+                int top = (int)(textSize.Height + _InnerBorderGab);
+                this.Padding = new Padding(_InnerBorderGab, top, _InnerBorderGab, _InnerBorderGab);
             }
         }
 

@@ -211,11 +211,8 @@ namespace CALVOBEX.NetVis.Controls
             }
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                int x = 0;
-                int y = 0;
-
-                x = e.X - _prevScrollPoint.X;
-                y = e.Y - _prevScrollPoint.Y;
+                int x = e.X - _prevScrollPoint.X;
+                int y = e.Y - _prevScrollPoint.Y;
 
                 // The AutoScrollPosition getter returns negative offsets, while the setter takes
                 // positive ones. For example, dragging 10 px right from scroll 50 sets 40.
@@ -249,19 +246,18 @@ namespace CALVOBEX.NetVis.Controls
         private void ZoomPictureBox_Resize(object sender, EventArgs e)
         {
             if (SizeMode == SizeModes.Normal && AutoCenter)
-                if (_autoCenter)
-                    if (Image != null)
+                if (Image != null)
+                {
+                    if (pic.Width > this.ClientRectangle.Width || pic.Height > this.ClientRectangle.Height)
                     {
-                        if (pic.Width > this.ClientRectangle.Width || pic.Height > this.ClientRectangle.Height)
-                        {
-                            this.AutoScrollPosition = new Point((pic.Width - this.ClientRectangle.Width) / 2, (pic.Height - this.ClientRectangle.Height) / 2);
+                        this.AutoScrollPosition = new Point((pic.Width - this.ClientRectangle.Width) / 2, (pic.Height - this.ClientRectangle.Height) / 2);
 
-                        }
-                        else
-                        {
-                            pic.Location = new Point(this.ClientRectangle.Width / 2 - pic.Width / 2, this.ClientRectangle.Height / 2 - pic.Height / 2);
-                        }
                     }
+                    else
+                    {
+                        pic.Location = new Point(this.ClientRectangle.Width / 2 - pic.Width / 2, this.ClientRectangle.Height / 2 - pic.Height / 2);
+                    }
+                }
         }
 
         protected override void Dispose(bool disposing)
