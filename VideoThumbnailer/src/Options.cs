@@ -10,7 +10,6 @@ using CALVOBEX.Video;
 
 namespace VideoThumbnailer
 {
-	//Class Options
 	public class cOptions
 	{
 		#region Methods and Operators
@@ -129,17 +128,17 @@ namespace VideoThumbnailer
 
 		private void Initialize()
 		{
-			this.BlankDetectionMode = global::CALVOBEX.Video.eBlankFrameDetectionModes.TrustDimensionsUpTo450;
+			this.BlankDetectionMode = eBlankFrameDetectionModes.TrustDimensionsUpTo450;
 			this.HandledVideoExtensions = "*.3gp;*.3g2;*.asf;*.wmv;*.avi;*.divx;*.evo;*.f4v;*.flv;*.mkv;*.mk3d;*.mp4;*.mpg;*.mpeg;*.m2p;*.ps;*.ts;*.m2ts;*.mxf;*.ogg;*.ogv;*.ogx;*.org;*.mov;*.qt;*.rmvb;*.vob;*.webm;*.mka;*.m1v;*.mpe;*.m2v;*.mpv2;*.mp2v;*.mp2;*.m2t;*.mts;*.pva;*.tp;*.tpr;*.m4v;*.mp4v;*.mpv4;*.m4a;*.3gpp;*.3gp2;*.hdmov";
-			this.Layout = new global::CALVOBEX.Video.cThumbnailLayout();
-			this.OutputFileOptions = new global::CALVOBEX.Video.cThumbnailOutputFileOptions();
+			this.Layout = new cThumbnailLayout();
+			this.OutputFileOptions = new cThumbnailOutputFileOptions();
 			this.RealtimePreview = true;
-			this.WindowLocation = new global::System.Drawing.Point(-1, -1);
-			this.WindowSize = new global::System.Drawing.Size(-1, -1);
-			this.WindowState = global::System.Windows.Forms.FormWindowState.Normal;
+			this.WindowLocation = new Point(-1, -1);
+			this.WindowSize = new Size(-1, -1);
+			this.WindowState = FormWindowState.Normal;
 			this.SaveWindowSize = false;
 			this.PresetName = "Default";
-			if (global::System.Environment.ProcessorCount > 1)
+			if (Environment.ProcessorCount > 1)
 			{
 				this.NumberOfThreads = 2;
 			}
@@ -226,8 +225,8 @@ namespace VideoThumbnailer
 
 		public bool Save(string file, ref string error)
 		{
-			FileStream FS = default(FileStream);
-			BinaryWriter BW = default(BinaryWriter);
+			FileStream FS = null;
+			BinaryWriter BW = null;
 			try
 			{
 				if (File.Exists(file))
@@ -495,7 +494,7 @@ namespace VideoThumbnailer
 				l = BR.ReadInt32();
 				if (l < 0)
 				{
-					FV = (int)Math.Abs((decimal)l);
+					FV = Math.Abs(l);
 					l = BR.ReadInt32();
 				}
 				else
@@ -503,7 +502,7 @@ namespace VideoThumbnailer
 					FV = 1;
 				}
 
-				for (int i = 0, loopTo = l - 1; i <= loopTo; i++)
+				for (int i = 0; i < l; i++)
 				{
 					int p = -1;
 					switch ((DataTypes)BR.ReadInt32())
@@ -612,15 +611,15 @@ namespace VideoThumbnailer
 				int mode = BR.ReadInt32();
 				if (!Enum.IsDefined(typeof(eBlankFrameDetectionModes), mode))
 				{
-					this.BlankDetectionMode = global::CALVOBEX.Video.eBlankFrameDetectionModes.TrustDimensionsUpTo450;
+					this.BlankDetectionMode = eBlankFrameDetectionModes.TrustDimensionsUpTo450;
 				}
 				else
 				{
-					this.BlankDetectionMode = (global::CALVOBEX.Video.eBlankFrameDetectionModes)mode;
+					this.BlankDetectionMode = (eBlankFrameDetectionModes)mode;
 				}
 
 				this.HandledVideoExtensions = BR.ReadString();
-				this.Layout = new global::CALVOBEX.Video.cThumbnailLayout();
+				this.Layout = new cThumbnailLayout();
 				this.Layout.Columns = BR.ReadInt32();
 				this.Layout.FrameBackgroundColor = Color.FromArgb(BR.ReadInt32());
 				this.Layout.FrameBorder = BR.ReadBoolean();
@@ -707,7 +706,7 @@ namespace VideoThumbnailer
 				this.Layout.FrameBackgroundTransparent = BR.ReadBoolean();
 				this.Layout.SheetFileInfoBackgroundTransparent = BR.ReadBoolean();
 				this.Layout.SheetSize = this.ReadSize(BR);
-				this.OutputFileOptions = new global::CALVOBEX.Video.cThumbnailOutputFileOptions();
+				this.OutputFileOptions = new cThumbnailOutputFileOptions();
 				this.OutputFileOptions.BuildSourceFolderStructure = BR.ReadBoolean();
 				this.OutputFileOptions.IncludeVideoExtension = BR.ReadBoolean();
 				this.OutputFileOptions.OutputFormat.CompressionIndex = BR.ReadInt32();
@@ -1013,7 +1012,7 @@ namespace VideoThumbnailer
 					if (this.OutputFileOptions.BuildSourceFolderStructure)
 					{
 						// dirs[0] is the drive on Windows; a Unix path has none to leave out.
-						for (int i = of.StartsWith("/") ? 0 : 1, loopTo = dirs.Length - 2; i <= loopTo; i++)
+						for (int i = of.StartsWith("/") ? 0 : 1; i < dirs.Length - 1; i++)
 							ofDir += dirs[i] + Path.DirectorySeparatorChar;
 					}
 
