@@ -26,21 +26,21 @@ namespace VideoThumbnailer
 
         private frmProgressSimple frmSimpleProcess;
         private int MaxFiles;
-        private System.Collections.Concurrent.ConcurrentQueue<cThumbnailFile> fileQueue = new System.Collections.Concurrent.ConcurrentQueue<cThumbnailFile>();
+        private ConcurrentQueue<cThumbnailFile> fileQueue = new ConcurrentQueue<cThumbnailFile>();
 
         private List<ConsoleItem> _consoleFiles = new List<ConsoleItem>();
 
         private bool UnCommonCloseDown = false;
 
         private cOptions _options;
-        private System.Collections.Generic.List<CALVOBEX.Video.cThumbnailFile> _files;
+        private List<cThumbnailFile> _files;
         /// <summary>
         /// This stays fixed for the form's lifetime, unlike startTime, which is reset when
         /// processing starts.
         /// </summary>
         private DateTime generateStartTime = DateTime.Now;
         List<string[]> log = new List<string[]>();
-        private CALVOBEX.Video.LogMessageHandler _logger;
+        private LogMessageHandler _logger;
         private bool _consoleMode = false;
         private int _totalFilesToProcess = 0;
         private DateTime startTime = DateTime.Now;
@@ -61,8 +61,8 @@ namespace VideoThumbnailer
         private bool _paused = false;
         private List<cThumbnailFile> _fileStatus = new List<cThumbnailFile>();
 
-        public System.Collections.Generic.List<CALVOBEX.Video.cThumbnailFile> ReprocessFiles;
-        public frmGenerate(cOptions options, System.Collections.Generic.List<cThumbnailFile> files, LogMessageHandler logger)
+        public List<cThumbnailFile> ReprocessFiles;
+        public frmGenerate(cOptions options, List<cThumbnailFile> files, LogMessageHandler logger)
         {
             this._options = options;
             this._files = files;
@@ -424,7 +424,7 @@ namespace VideoThumbnailer
             // waits until every worker in that container is Idle.
             if (this._consoleMode)
             {
-                foreach (CALVOBEX.Video.Controls.ThumbnailExtractorControl c in this.Controls.OfType<CALVOBEX.Video.Controls.ThumbnailExtractorControl>())
+                foreach (ThumbnailExtractorControl c in this.Controls.OfType<ThumbnailExtractorControl>())
                 {
                     if (c.State != cThumbnailCreator.RunStates.Idle) return;
                 }
@@ -577,7 +577,7 @@ namespace VideoThumbnailer
             float fPct = 0;
             // This is a percentage of MaxFiles. For example, 3 of 8 files gives 37.5. With zero
             // files it stays 0 to avoid dividing by zero.
-            if (this.MaxFiles > 0) fPct = (100.0f / (float)this.MaxFiles) * completed;
+            if (this.MaxFiles > 0) fPct = (100.0f / this.MaxFiles) * completed;
 
             TimeSpan generationTime = DateTime.Now - startTime;
             TimeSpan eta = this.ETA;
@@ -752,7 +752,7 @@ namespace VideoThumbnailer
                         }
                         else xloc += c.Width + panel1.Margin.Right;
                     }
-                    else xloc += c.Width + +panel1.Margin.Right;
+                    else xloc += c.Width + panel1.Margin.Right;
                 }
             }
         }
