@@ -9,7 +9,7 @@ namespace VideoThumbnailer
         /// Each Show method opens its URL in the default browser, and on any failure copies the URL
         /// to the clipboard and shows a warning.
         /// </summary>
-        internal static void ShowHomie()
+        internal static void ShowHomepage()
         {
             try
             {

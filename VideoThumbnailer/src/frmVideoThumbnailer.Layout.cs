@@ -23,7 +23,7 @@ namespace VideoThumbnailer {
         private Bitmap _previewBitmap;
         private Bitmap _compressedBitmap;
 
-        private cThumbnailLayout L => _Options.Layout;
+        private cThumbnailLayout SheetLayout => _Options.Layout;
 
         private void FillComboBoxes() {
             var scaleModes = Enum.GetNames(typeof(cLayoutImage.ScaleModes));
@@ -47,30 +47,30 @@ namespace VideoThumbnailer {
         internal void ShowOptions() {
             _loadingOptions = true;
             try {
-                SetValue(_Columns, L.Columns);
-                SetValue(_Rows, L.Rows);
-                SetValue(_SheetMargin, L.SheetMargin);
-                _SheetBorder.Checked = L.SheetBorder;
-                _SheetBorderColor.Color = L.SheetBorderColor;
-                SetValue(_SheetBorderSize, L.SheetBorderSize);
-                _SheetBackgroundColor.Color = L.SheetBackgroundColor;
-                _SheetBackgroundImageScaleMode.SelectedIndex = (int)L.SheetBackgroundImage.ScaleMode;
-                SetValue(_SheetBackgroundOpacity, L.SheetBackgroundImage.Opacity);
-                _SheetBackgroundImageCenter.Checked = L.SheetBackgroundImage.Center;
-                lbSheetBGImageSize.Text = ImageSizeText(L.SheetBackgroundImage.Image);
-                _SheetOverlayImageScaleMode.SelectedIndex = (int)L.SheetOverlayImage.ScaleMode;
-                SetValue(_SheetOverlayImageOpacity, L.SheetOverlayImage.Opacity);
-                SetValue(_SheetOverlayImageX, L.SheetOverlayImage.Position.X);
-                SetValue(_SheetOverlayImageY, L.SheetOverlayImage.Position.Y);
-                SetValue(_SheetOverlayImageWidth, L.SheetOverlayImage.Size.Width);
-                SetValue(_SheetOverlayImageHeight, L.SheetOverlayImage.Size.Height);
-                lbSheetOverlayImageSize.Text = ImageSizeText(L.SheetOverlayImage.Image);
-                SetValue(_SheetSizeWidth, L.SheetSize.Width);
-                SetValue(_SheetSizeHeight, L.SheetSize.Height);
-                chkFixedSizeLockAspect.Checked = L.SheetSizeLockAspect;
+                SetValue(_Columns, SheetLayout.Columns);
+                SetValue(_Rows, SheetLayout.Rows);
+                SetValue(_SheetMargin, SheetLayout.SheetMargin);
+                _SheetBorder.Checked = SheetLayout.SheetBorder;
+                _SheetBorderColor.Color = SheetLayout.SheetBorderColor;
+                SetValue(_SheetBorderSize, SheetLayout.SheetBorderSize);
+                _SheetBackgroundColor.Color = SheetLayout.SheetBackgroundColor;
+                _SheetBackgroundImageScaleMode.SelectedIndex = (int)SheetLayout.SheetBackgroundImage.ScaleMode;
+                SetValue(_SheetBackgroundOpacity, SheetLayout.SheetBackgroundImage.Opacity);
+                _SheetBackgroundImageCenter.Checked = SheetLayout.SheetBackgroundImage.Center;
+                lbSheetBGImageSize.Text = ImageSizeText(SheetLayout.SheetBackgroundImage.Image);
+                _SheetOverlayImageScaleMode.SelectedIndex = (int)SheetLayout.SheetOverlayImage.ScaleMode;
+                SetValue(_SheetOverlayImageOpacity, SheetLayout.SheetOverlayImage.Opacity);
+                SetValue(_SheetOverlayImageX, SheetLayout.SheetOverlayImage.Position.X);
+                SetValue(_SheetOverlayImageY, SheetLayout.SheetOverlayImage.Position.Y);
+                SetValue(_SheetOverlayImageWidth, SheetLayout.SheetOverlayImage.Size.Width);
+                SetValue(_SheetOverlayImageHeight, SheetLayout.SheetOverlayImage.Size.Height);
+                lbSheetOverlayImageSize.Text = ImageSizeText(SheetLayout.SheetOverlayImage.Image);
+                SetValue(_SheetSizeWidth, SheetLayout.SheetSize.Width);
+                SetValue(_SheetSizeHeight, SheetLayout.SheetSize.Height);
+                chkFixedSizeLockAspect.Checked = SheetLayout.SheetSizeLockAspect;
 
-                var fields = L.SheetFileInfoFields;
-                _SheetShowFileInfo.Checked = L.SheetShowFileInfo;
+                var fields = SheetLayout.SheetFileInfoFields;
+                _SheetShowFileInfo.Checked = SheetLayout.SheetShowFileInfo;
                 _SheetFileInfoFileName.Checked = fields.FileName;
                 _SheetFileInfoPath.Checked = fields.FilePath;
                 _SheetFileInfoFileSize.Checked = fields.FileSize;
@@ -81,59 +81,59 @@ namespace VideoThumbnailer {
                 _SheetFileInfoAudioInfo.Checked = fields.AudioInfo;
                 _SheetCutomTextField.Text = fields.Text.name;
                 _SheetCustomText.Text = fields.Text.value;
-                _ShowCustomDataAsOverlay.Checked = L.SheetShowCustomDataOverlay;
-                lbPropertyFont.Text = FontText(L.SheetFileInfoFont.Font);
-                _PropertyForeColor.Color = L.SheetFileInfoFont.Colors.Color;
-                _PropertyShadowColor.Color = L.SheetFileInfoFont.Colors.ShadowColor;
-                _SheetPropertyFontShadow.Checked = L.SheetFileInfoFont.Shadow;
-                SetValue(_SheetPropertyFontShadowOffset, L.SheetFileInfoFont.ShadowOffset.X);
-                SetValue(_SheetPropertyFontMargin, L.SheetFileInfoFont.Margin);
-                lbValueFont.Text = FontText(L.SheetFileInfoValueFont.Font);
-                _ValueForeColor.Color = L.SheetFileInfoValueFont.Colors.Color;
-                _ValueShadowColor.Color = L.SheetFileInfoValueFont.Colors.ShadowColor;
-                _SheetValueFontShadow.Checked = L.SheetFileInfoValueFont.Shadow;
-                SetValue(_SheetValueFontShadowOffset, L.SheetFileInfoValueFont.ShadowOffset.X);
-                _SheetFileInfoBackgroundColor.Color = L.SheetFileInfoBackgroundColor;
-                _SheetFileInfoTransparency.Checked = L.SheetFileInfoBackgroundTransparent;
-                _SheetFileInfoBorder.Checked = L.SheetFileInfoBorder;
-                _SheetFileInfoBoderColor.Color = L.SheetFileInfoBorderColor;
-                SetValue(_SheetFileInfoBorderSize, L.SheetFileInfoBorderSize);
-                _SheetFileInfoShadow.Checked = L.SheetFileInfoShadow;
-                _SheetFileInfoShadowColor.Color = L.SheetFileInfoShadowColor;
-                SetValue(_SheetFileInfoShadowOffset, L.SheetFileInfoShadowOffset.X);
-                SetValue(_SheetFileInfoShadowOpacity, L.SheetFileInfoShadowOpacity);
-                SetValue(_SheetFileInfoShadowRounding, L.SheetFileInfoShadowRounding);
-                SetValue(_SheetFileInfoHeight, L.SheetFileInfoHeight);
-                SetValue(_SheetFileInfoPadding, L.SheetFileInfoLinePadding);
+                _ShowCustomDataAsOverlay.Checked = SheetLayout.SheetShowCustomDataOverlay;
+                lbPropertyFont.Text = FontText(SheetLayout.SheetFileInfoFont.Font);
+                _PropertyForeColor.Color = SheetLayout.SheetFileInfoFont.Colors.Color;
+                _PropertyShadowColor.Color = SheetLayout.SheetFileInfoFont.Colors.ShadowColor;
+                _SheetPropertyFontShadow.Checked = SheetLayout.SheetFileInfoFont.Shadow;
+                SetValue(_SheetPropertyFontShadowOffset, SheetLayout.SheetFileInfoFont.ShadowOffset.X);
+                SetValue(_SheetPropertyFontMargin, SheetLayout.SheetFileInfoFont.Margin);
+                lbValueFont.Text = FontText(SheetLayout.SheetFileInfoValueFont.Font);
+                _ValueForeColor.Color = SheetLayout.SheetFileInfoValueFont.Colors.Color;
+                _ValueShadowColor.Color = SheetLayout.SheetFileInfoValueFont.Colors.ShadowColor;
+                _SheetValueFontShadow.Checked = SheetLayout.SheetFileInfoValueFont.Shadow;
+                SetValue(_SheetValueFontShadowOffset, SheetLayout.SheetFileInfoValueFont.ShadowOffset.X);
+                _SheetFileInfoBackgroundColor.Color = SheetLayout.SheetFileInfoBackgroundColor;
+                _SheetFileInfoTransparency.Checked = SheetLayout.SheetFileInfoBackgroundTransparent;
+                _SheetFileInfoBorder.Checked = SheetLayout.SheetFileInfoBorder;
+                _SheetFileInfoBoderColor.Color = SheetLayout.SheetFileInfoBorderColor;
+                SetValue(_SheetFileInfoBorderSize, SheetLayout.SheetFileInfoBorderSize);
+                _SheetFileInfoShadow.Checked = SheetLayout.SheetFileInfoShadow;
+                _SheetFileInfoShadowColor.Color = SheetLayout.SheetFileInfoShadowColor;
+                SetValue(_SheetFileInfoShadowOffset, SheetLayout.SheetFileInfoShadowOffset.X);
+                SetValue(_SheetFileInfoShadowOpacity, SheetLayout.SheetFileInfoShadowOpacity);
+                SetValue(_SheetFileInfoShadowRounding, SheetLayout.SheetFileInfoShadowRounding);
+                SetValue(_SheetFileInfoHeight, SheetLayout.SheetFileInfoHeight);
+                SetValue(_SheetFileInfoPadding, SheetLayout.SheetFileInfoLinePadding);
 
-                SetValue(_FrameWidth, L.FrameWidth);
-                SetValue(_FrameHeight, L.FrameHeight);
-                _FrameWidthAuto.Checked = L.FrameWidthAuto;
-                _FrameHeightAuto.Checked = L.FrameHeightAuto;
-                _FrameWidth.Enabled = !L.FrameWidthAuto;
-                _FrameHeight.Enabled = !L.FrameHeightAuto;
-                _FrameKeepAspect.Checked = L.FrameKeepAspect;
-                _FrameCrop.Checked = L.FrameCrop;
-                SetValue(_FrameMargin, L.FrameMargin);
-                _FrameShowBorder.Checked = L.FrameBorder;
-                _FrameBorderColor.Color = L.FrameBorderColor;
-                SetValue(_FrameBorderSize, L.FrameBorderSize);
-                _FrameBackgroundColor.Color = L.FrameBackgroundColor;
-                _FrameTransparent.Checked = L.FrameBackgroundTransparent;
-                _FrameShowShadow.Checked = L.FrameShadow;
-                _FrameShadowColor.Color = L.FrameShadowColor;
-                SetValue(_FrameShadowOffset, L.FrameShadowOffset.X);
-                SetValue(_FrameShadowOpacity, L.FrameShadowOpacity);
-                SetValue(_FrameShadowRounding, L.FrameShadowRounding);
-                _FrameShowInfo.Checked = L.FrameShowInfo;
-                lbFrameFont.Text = FontText(L.FrameInfoFont.Font);
-                _FrameForeColor.Color = L.FrameInfoFont.Colors.Color;
-                _FrameTextShadowColor.Color = L.FrameInfoFont.Colors.ShadowColor;
-                _FrameFontShadow.Checked = L.FrameInfoFont.Shadow;
-                SetValue(_FrameFontShadowOffset, L.FrameInfoFont.ShadowOffset.X);
-                SetValue(_FrameFontMargin, L.FrameInfoFont.Margin);
-                _FrameInfoAlignment.HorizontalAlignment = L.FrameInfoFont.StringFormat.Alignment;
-                _FrameInfoAlignment.VerticalAlignment = L.FrameInfoFont.StringFormat.LineAlignment;
+                SetValue(_FrameWidth, SheetLayout.FrameWidth);
+                SetValue(_FrameHeight, SheetLayout.FrameHeight);
+                _FrameWidthAuto.Checked = SheetLayout.FrameWidthAuto;
+                _FrameHeightAuto.Checked = SheetLayout.FrameHeightAuto;
+                _FrameWidth.Enabled = !SheetLayout.FrameWidthAuto;
+                _FrameHeight.Enabled = !SheetLayout.FrameHeightAuto;
+                _FrameKeepAspect.Checked = SheetLayout.FrameKeepAspect;
+                _FrameCrop.Checked = SheetLayout.FrameCrop;
+                SetValue(_FrameMargin, SheetLayout.FrameMargin);
+                _FrameShowBorder.Checked = SheetLayout.FrameBorder;
+                _FrameBorderColor.Color = SheetLayout.FrameBorderColor;
+                SetValue(_FrameBorderSize, SheetLayout.FrameBorderSize);
+                _FrameBackgroundColor.Color = SheetLayout.FrameBackgroundColor;
+                _FrameTransparent.Checked = SheetLayout.FrameBackgroundTransparent;
+                _FrameShowShadow.Checked = SheetLayout.FrameShadow;
+                _FrameShadowColor.Color = SheetLayout.FrameShadowColor;
+                SetValue(_FrameShadowOffset, SheetLayout.FrameShadowOffset.X);
+                SetValue(_FrameShadowOpacity, SheetLayout.FrameShadowOpacity);
+                SetValue(_FrameShadowRounding, SheetLayout.FrameShadowRounding);
+                _FrameShowInfo.Checked = SheetLayout.FrameShowInfo;
+                lbFrameFont.Text = FontText(SheetLayout.FrameInfoFont.Font);
+                _FrameForeColor.Color = SheetLayout.FrameInfoFont.Colors.Color;
+                _FrameTextShadowColor.Color = SheetLayout.FrameInfoFont.Colors.ShadowColor;
+                _FrameFontShadow.Checked = SheetLayout.FrameInfoFont.Shadow;
+                SetValue(_FrameFontShadowOffset, SheetLayout.FrameInfoFont.ShadowOffset.X);
+                SetValue(_FrameFontMargin, SheetLayout.FrameInfoFont.Margin);
+                _FrameInfoAlignment.HorizontalAlignment = SheetLayout.FrameInfoFont.StringFormat.Alignment;
+                _FrameInfoAlignment.VerticalAlignment = SheetLayout.FrameInfoFont.StringFormat.LineAlignment;
 
                 var output = _Options.OutputFileOptions;
                 int format = Array.FindIndex(OutputFormats, f => f.Guid == output.OutputFormat.OutputFormat.Guid);
@@ -166,7 +166,7 @@ namespace VideoThumbnailer {
         /// Redraws the preview from the frames already read (an empty sheet before any video was read).
         /// </summary>
         internal void RedrawPreview() {
-            var sheet = cThumbnailRenderer.Render(_previewInfo ?? new cVideoInfo { FilePath = "(open a video for preview)" }, L, chkDebugInfo.Checked);
+            var sheet = cThumbnailRenderer.Render(_previewInfo ?? new cVideoInfo { FilePath = "(open a video for preview)" }, SheetLayout, chkDebugInfo.Checked);
             var old = _previewBitmap;
             _previewBitmap = sheet;
             picPreview.Image = sheet;
@@ -180,7 +180,7 @@ namespace VideoThumbnailer {
         /// </summary>
         internal void MakePreview(string path) {
             _previewCreator?.Stop();
-            var creator = new cThumbnailCreator { LayoutOptions = L, BlankDetectionMode = _Options.BlankDetectionMode, Logger = _logger, Queue = new ConcurrentQueue<cThumbnailFile>() };
+            var creator = new cThumbnailCreator { LayoutOptions = SheetLayout, BlankDetectionMode = _Options.BlankDetectionMode, Logger = _logger, Queue = new ConcurrentQueue<cThumbnailFile>() };
             creator.Queue.Enqueue(new cThumbnailFile(path));
             _previewCreator = creator;
             creator.OnNewFrame += (s, frame, file, status, fps, pct, seeking, badFrame) => {
@@ -250,13 +250,13 @@ namespace VideoThumbnailer {
         }
 
         // Sheet tab
-        private void _Columns_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.Columns = (int)_Columns.Value);
-        private void _Rows_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.Rows = (int)_Rows.Value);
-        private void _SheetMargin_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetMargin = (int)_SheetMargin.Value);
-        private void _SheetBorder_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetBorder = _SheetBorder.Checked);
-        private void _SheetBorderColor_ColorChanged() => LayoutChanged(() => L.SheetBorderColor = _SheetBorderColor.Color);
-        private void _SheetBorderSize_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetBorderSize = (int)_SheetBorderSize.Value);
-        private void _SheetBackgroundColor_ColorChanged() => LayoutChanged(() => L.SheetBackgroundColor = _SheetBackgroundColor.Color);
+        private void _Columns_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.Columns = (int)_Columns.Value);
+        private void _Rows_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.Rows = (int)_Rows.Value);
+        private void _SheetMargin_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetMargin = (int)_SheetMargin.Value);
+        private void _SheetBorder_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetBorder = _SheetBorder.Checked);
+        private void _SheetBorderColor_ColorChanged() => LayoutChanged(() => SheetLayout.SheetBorderColor = _SheetBorderColor.Color);
+        private void _SheetBorderSize_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetBorderSize = (int)_SheetBorderSize.Value);
+        private void _SheetBackgroundColor_ColorChanged() => LayoutChanged(() => SheetLayout.SheetBackgroundColor = _SheetBackgroundColor.Color);
 
         /// <summary>
         /// Asks for an image of the supported types; null when none was picked or it cannot be read.
@@ -274,15 +274,15 @@ namespace VideoThumbnailer {
         }
 
         internal void SetBackgroundImage(Image image) {
-            L.SheetBackgroundImage.Image = image;
+            SheetLayout.SheetBackgroundImage.Image = image;
             lbSheetBGImageSize.Text = ImageSizeText(image);
             LayoutChanged(() => { });
         }
 
         internal void SetOverlayImage(Image image) {
-            L.SheetOverlayImage.Image = image;
+            SheetLayout.SheetOverlayImage.Image = image;
             lbSheetOverlayImageSize.Text = ImageSizeText(image);
-            if (image != null && L.SheetOverlayImage.Size.IsEmpty) cmdSheetOverlayImageSizeReset_Click(null, null);
+            if (image != null && SheetLayout.SheetOverlayImage.Size.IsEmpty) cmdSheetOverlayImageSizeReset_Click(null, null);
             LayoutChanged(() => { });
         }
 
@@ -292,9 +292,9 @@ namespace VideoThumbnailer {
         }
 
         private void cmdClearBackgroundImage_Click(object sender, EventArgs e) => SetBackgroundImage(null);
-        private void _SheetBackgroundImageScaleMode_SelectedIndexChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetBackgroundImage.ScaleMode = (cLayoutImage.ScaleModes)_SheetBackgroundImageScaleMode.SelectedIndex);
-        private void _SheetBackgroundOpacity_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetBackgroundImage.Opacity = (int)_SheetBackgroundOpacity.Value);
-        private void _SheetBackgroundImageCenter_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetBackgroundImage.Center = _SheetBackgroundImageCenter.Checked);
+        private void _SheetBackgroundImageScaleMode_SelectedIndexChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetBackgroundImage.ScaleMode = (cLayoutImage.ScaleModes)_SheetBackgroundImageScaleMode.SelectedIndex);
+        private void _SheetBackgroundOpacity_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetBackgroundImage.Opacity = (int)_SheetBackgroundOpacity.Value);
+        private void _SheetBackgroundImageCenter_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetBackgroundImage.Center = _SheetBackgroundImageCenter.Checked);
 
         private void cmdLoadOverlayImage_Click(object sender, EventArgs e) {
             var image = AskImage();
@@ -302,15 +302,15 @@ namespace VideoThumbnailer {
         }
 
         private void cmdClearOverlayImage_Click(object sender, EventArgs e) => SetOverlayImage(null);
-        private void _SheetOverlayImageScaleMode_SelectedIndexChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetOverlayImage.ScaleMode = (cLayoutImage.ScaleModes)_SheetOverlayImageScaleMode.SelectedIndex);
-        private void _SheetOverlayImageOpacity_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetOverlayImage.Opacity = (int)_SheetOverlayImageOpacity.Value);
-        private void _SheetOverlayImageX_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetOverlayImage.Position = new Point((int)_SheetOverlayImageX.Value, L.SheetOverlayImage.Position.Y));
-        private void _SheetOverlayImageY_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetOverlayImage.Position = new Point(L.SheetOverlayImage.Position.X, (int)_SheetOverlayImageY.Value));
-        private void _SheetOverlayImageWidth_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetOverlayImage.Size = new Size((int)_SheetOverlayImageWidth.Value, L.SheetOverlayImage.Size.Height));
-        private void _SheetOverlayImageHeight_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetOverlayImage.Size = new Size(L.SheetOverlayImage.Size.Width, (int)_SheetOverlayImageHeight.Value));
+        private void _SheetOverlayImageScaleMode_SelectedIndexChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetOverlayImage.ScaleMode = (cLayoutImage.ScaleModes)_SheetOverlayImageScaleMode.SelectedIndex);
+        private void _SheetOverlayImageOpacity_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetOverlayImage.Opacity = (int)_SheetOverlayImageOpacity.Value);
+        private void _SheetOverlayImageX_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetOverlayImage.Position = new Point((int)_SheetOverlayImageX.Value, SheetLayout.SheetOverlayImage.Position.Y));
+        private void _SheetOverlayImageY_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetOverlayImage.Position = new Point(SheetLayout.SheetOverlayImage.Position.X, (int)_SheetOverlayImageY.Value));
+        private void _SheetOverlayImageWidth_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetOverlayImage.Size = new Size((int)_SheetOverlayImageWidth.Value, SheetLayout.SheetOverlayImage.Size.Height));
+        private void _SheetOverlayImageHeight_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetOverlayImage.Size = new Size(SheetLayout.SheetOverlayImage.Size.Width, (int)_SheetOverlayImageHeight.Value));
 
         private void cmdSheetOverlayImageSizeReset_Click(object sender, EventArgs e) {
-            var image = L.SheetOverlayImage.Image;
+            var image = SheetLayout.SheetOverlayImage.Image;
             SetValue(_SheetOverlayImageWidth, image?.Width ?? 0);
             SetValue(_SheetOverlayImageHeight, image?.Height ?? 0);
         }
@@ -326,22 +326,22 @@ namespace VideoThumbnailer {
             if (_sizing) return;
             _sizing = true;
             try {
-                if (!_loadingOptions && L.SheetSizeLockAspect && L.SheetSizeAspect > 0) {
-                    if (changedWidth) SetValue(_SheetSizeHeight, Math.Round(_SheetSizeWidth.Value / (decimal)L.SheetSizeAspect));
-                    else SetValue(_SheetSizeWidth, Math.Round(_SheetSizeHeight.Value * (decimal)L.SheetSizeAspect));
+                if (!_loadingOptions && SheetLayout.SheetSizeLockAspect && SheetLayout.SheetSizeAspect > 0) {
+                    if (changedWidth) SetValue(_SheetSizeHeight, Math.Round(_SheetSizeWidth.Value / (decimal)SheetLayout.SheetSizeAspect));
+                    else SetValue(_SheetSizeWidth, Math.Round(_SheetSizeHeight.Value * (decimal)SheetLayout.SheetSizeAspect));
                 }
             } finally {
                 _sizing = false;
             }
-            LayoutChanged(() => L.SheetSize = new Size((int)_SheetSizeWidth.Value, (int)_SheetSizeHeight.Value));
+            LayoutChanged(() => SheetLayout.SheetSize = new Size((int)_SheetSizeWidth.Value, (int)_SheetSizeHeight.Value));
         }
 
         private void _SheetSizeWidth_ValueChanged(object sender, EventArgs e) => SheetSizeChanged(true);
         private void _SheetSizeHeight_ValueChanged(object sender, EventArgs e) => SheetSizeChanged(false);
 
         private void chkFixedSizeLockAspect_CheckedChanged(object sender, EventArgs e) => LayoutChanged(() => {
-            L.SheetSizeLockAspect = chkFixedSizeLockAspect.Checked;
-            if (L.SheetSizeLockAspect) L.SheetSizeAspect = _SheetSizeHeight.Value > 0 ? (float)(_SheetSizeWidth.Value / _SheetSizeHeight.Value) : 0f;
+            SheetLayout.SheetSizeLockAspect = chkFixedSizeLockAspect.Checked;
+            if (SheetLayout.SheetSizeLockAspect) SheetLayout.SheetSizeAspect = _SheetSizeHeight.Value > 0 ? (float)(_SheetSizeWidth.Value / _SheetSizeHeight.Value) : 0f;
         });
 
         internal void SetSheetSize(Size size) {
@@ -349,7 +349,7 @@ namespace VideoThumbnailer {
             SetValue(_SheetSizeWidth, size.Width);
             SetValue(_SheetSizeHeight, size.Height);
             _sizing = false;
-            if (L.SheetSizeLockAspect) L.SheetSizeAspect = size.Height > 0 ? (float)size.Width / size.Height : 0f;
+            if (SheetLayout.SheetSizeLockAspect) SheetLayout.SheetSizeAspect = size.Height > 0 ? (float)size.Width / size.Height : 0f;
             SheetSizeChanged(true);
         }
 
@@ -362,18 +362,18 @@ namespace VideoThumbnailer {
         }
 
         // File Info tab
-        private void _SheetShowFileInfo_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetShowFileInfo = _SheetShowFileInfo.Checked);
-        private void _SheetFileInfoFileName_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoFields.FileName = _SheetFileInfoFileName.Checked);
-        private void _SheetFileInfoPath_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoFields.FilePath = _SheetFileInfoPath.Checked);
-        private void _SheetFileInfoFileSize_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoFields.FileSize = _SheetFileInfoFileSize.Checked);
-        private void _SheetFileInfoDuration_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoFields.Duration = _SheetFileInfoDuration.Checked);
-        private void _SheetFileInfoFrameSize_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoFields.FrameSize = _SheetFileInfoFrameSize.Checked);
-        private void _SheetFileInfoFrameRate_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoFields.FrameRate = _SheetFileInfoFrameRate.Checked);
-        private void _SheetFileInfoVideoInfo_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoFields.VideoInfo = _SheetFileInfoVideoInfo.Checked);
-        private void _SheetFileInfoAudioInfo_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoFields.AudioInfo = _SheetFileInfoAudioInfo.Checked);
-        private void _SheetCutomTextField_TextChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoFields.Text.name = _SheetCutomTextField.Text);
-        private void _SheetCustomText_TextChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoFields.Text.value = _SheetCustomText.Text);
-        private void _ShowCustomDataAsOverlay_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetShowCustomDataOverlay = _ShowCustomDataAsOverlay.Checked);
+        private void _SheetShowFileInfo_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetShowFileInfo = _SheetShowFileInfo.Checked);
+        private void _SheetFileInfoFileName_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoFields.FileName = _SheetFileInfoFileName.Checked);
+        private void _SheetFileInfoPath_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoFields.FilePath = _SheetFileInfoPath.Checked);
+        private void _SheetFileInfoFileSize_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoFields.FileSize = _SheetFileInfoFileSize.Checked);
+        private void _SheetFileInfoDuration_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoFields.Duration = _SheetFileInfoDuration.Checked);
+        private void _SheetFileInfoFrameSize_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoFields.FrameSize = _SheetFileInfoFrameSize.Checked);
+        private void _SheetFileInfoFrameRate_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoFields.FrameRate = _SheetFileInfoFrameRate.Checked);
+        private void _SheetFileInfoVideoInfo_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoFields.VideoInfo = _SheetFileInfoVideoInfo.Checked);
+        private void _SheetFileInfoAudioInfo_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoFields.AudioInfo = _SheetFileInfoAudioInfo.Checked);
+        private void _SheetCutomTextField_TextChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoFields.Text.name = _SheetCutomTextField.Text);
+        private void _SheetCustomText_TextChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoFields.Text.value = _SheetCustomText.Text);
+        private void _ShowCustomDataAsOverlay_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetShowCustomDataOverlay = _ShowCustomDataAsOverlay.Checked);
 
         /// <summary>
         /// Lists the tokens in the menu; a click puts one in the text box at the caret.
@@ -402,59 +402,59 @@ namespace VideoThumbnailer {
             LayoutChanged(() => target.Font = font);
         }
 
-        private void cmdPropertyFont_Click(object sender, EventArgs e) => SetFont(L.SheetFileInfoFont, lbPropertyFont, AskFont(L.SheetFileInfoFont.Font));
-        private void _PropertyForeColor_ColorChanged() => LayoutChanged(() => L.SheetFileInfoFont.Colors.Color = _PropertyForeColor.Color);
-        private void _PropertyShadowColor_ColorChanged() => LayoutChanged(() => L.SheetFileInfoFont.Colors.ShadowColor = _PropertyShadowColor.Color);
-        private void _SheetPropertyFontShadow_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoFont.Shadow = _SheetPropertyFontShadow.Checked);
-        private void _SheetFileInfoFontShadowOffset_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoFont.ShadowOffset = new Point((int)_SheetPropertyFontShadowOffset.Value, (int)_SheetPropertyFontShadowOffset.Value));
-        private void _SheetPropertyFontMargin_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoFont.Margin = (int)_SheetPropertyFontMargin.Value);
-        private void cmdValueFont_Click(object sender, EventArgs e) => SetFont(L.SheetFileInfoValueFont, lbValueFont, AskFont(L.SheetFileInfoValueFont.Font));
-        private void _ValueForeColor_ColorChanged() => LayoutChanged(() => L.SheetFileInfoValueFont.Colors.Color = _ValueForeColor.Color);
-        private void _ValueShadowColor_ColorChanged() => LayoutChanged(() => L.SheetFileInfoValueFont.Colors.ShadowColor = _ValueShadowColor.Color);
-        private void _SheetValueFontShadow_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoValueFont.Shadow = _SheetValueFontShadow.Checked);
-        private void _SheetValueFontShadowOffset_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoValueFont.ShadowOffset = new Point((int)_SheetValueFontShadowOffset.Value, (int)_SheetValueFontShadowOffset.Value));
-        private void _SheetFileInfoBackgroundColor_ColorChanged() => LayoutChanged(() => L.SheetFileInfoBackgroundColor = _SheetFileInfoBackgroundColor.Color);
-        private void _SheetFileInfoTransparency_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoBackgroundTransparent = _SheetFileInfoTransparency.Checked);
-        private void _SheetFileInfoBorder_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoBorder = _SheetFileInfoBorder.Checked);
-        private void _SheetFileInfoBoderColor_ColorChanged() => LayoutChanged(() => L.SheetFileInfoBorderColor = _SheetFileInfoBoderColor.Color);
-        private void _SheetFileInfoBorderSize_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoBorderSize = (int)_SheetFileInfoBorderSize.Value);
-        private void _SheetFileInfoShadow_Click(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoShadow = _SheetFileInfoShadow.Checked);
-        private void _SheetFileInfoShadowColor_ColorChanged() => LayoutChanged(() => L.SheetFileInfoShadowColor = _SheetFileInfoShadowColor.Color);
-        private void _SheetFileInfoShadowOffset_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoShadowOffset = new Point((int)_SheetFileInfoShadowOffset.Value, (int)_SheetFileInfoShadowOffset.Value));
-        private void _SheetFileInfoShadowOpacity_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoShadowOpacity = (int)_SheetFileInfoShadowOpacity.Value);
-        private void _SheetFileInfoShadowRounding_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoShadowRounding = (int)_SheetFileInfoShadowRounding.Value);
-        private void _SheetFileInfoHeight_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoHeight = (int)_SheetFileInfoHeight.Value);
-        private void _SheetFileInfoPadding_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.SheetFileInfoLinePadding = (int)_SheetFileInfoPadding.Value);
+        private void cmdPropertyFont_Click(object sender, EventArgs e) => SetFont(SheetLayout.SheetFileInfoFont, lbPropertyFont, AskFont(SheetLayout.SheetFileInfoFont.Font));
+        private void _PropertyForeColor_ColorChanged() => LayoutChanged(() => SheetLayout.SheetFileInfoFont.Colors.Color = _PropertyForeColor.Color);
+        private void _PropertyShadowColor_ColorChanged() => LayoutChanged(() => SheetLayout.SheetFileInfoFont.Colors.ShadowColor = _PropertyShadowColor.Color);
+        private void _SheetPropertyFontShadow_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoFont.Shadow = _SheetPropertyFontShadow.Checked);
+        private void _SheetFileInfoFontShadowOffset_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoFont.ShadowOffset = new Point((int)_SheetPropertyFontShadowOffset.Value, (int)_SheetPropertyFontShadowOffset.Value));
+        private void _SheetPropertyFontMargin_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoFont.Margin = (int)_SheetPropertyFontMargin.Value);
+        private void cmdValueFont_Click(object sender, EventArgs e) => SetFont(SheetLayout.SheetFileInfoValueFont, lbValueFont, AskFont(SheetLayout.SheetFileInfoValueFont.Font));
+        private void _ValueForeColor_ColorChanged() => LayoutChanged(() => SheetLayout.SheetFileInfoValueFont.Colors.Color = _ValueForeColor.Color);
+        private void _ValueShadowColor_ColorChanged() => LayoutChanged(() => SheetLayout.SheetFileInfoValueFont.Colors.ShadowColor = _ValueShadowColor.Color);
+        private void _SheetValueFontShadow_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoValueFont.Shadow = _SheetValueFontShadow.Checked);
+        private void _SheetValueFontShadowOffset_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoValueFont.ShadowOffset = new Point((int)_SheetValueFontShadowOffset.Value, (int)_SheetValueFontShadowOffset.Value));
+        private void _SheetFileInfoBackgroundColor_ColorChanged() => LayoutChanged(() => SheetLayout.SheetFileInfoBackgroundColor = _SheetFileInfoBackgroundColor.Color);
+        private void _SheetFileInfoTransparency_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoBackgroundTransparent = _SheetFileInfoTransparency.Checked);
+        private void _SheetFileInfoBorder_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoBorder = _SheetFileInfoBorder.Checked);
+        private void _SheetFileInfoBoderColor_ColorChanged() => LayoutChanged(() => SheetLayout.SheetFileInfoBorderColor = _SheetFileInfoBoderColor.Color);
+        private void _SheetFileInfoBorderSize_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoBorderSize = (int)_SheetFileInfoBorderSize.Value);
+        private void _SheetFileInfoShadow_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoShadow = _SheetFileInfoShadow.Checked);
+        private void _SheetFileInfoShadowColor_ColorChanged() => LayoutChanged(() => SheetLayout.SheetFileInfoShadowColor = _SheetFileInfoShadowColor.Color);
+        private void _SheetFileInfoShadowOffset_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoShadowOffset = new Point((int)_SheetFileInfoShadowOffset.Value, (int)_SheetFileInfoShadowOffset.Value));
+        private void _SheetFileInfoShadowOpacity_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoShadowOpacity = (int)_SheetFileInfoShadowOpacity.Value);
+        private void _SheetFileInfoShadowRounding_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoShadowRounding = (int)_SheetFileInfoShadowRounding.Value);
+        private void _SheetFileInfoHeight_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoHeight = (int)_SheetFileInfoHeight.Value);
+        private void _SheetFileInfoPadding_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.SheetFileInfoLinePadding = (int)_SheetFileInfoPadding.Value);
 
         // Video Frames tab
-        private void _FrameWidth_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.FrameWidth = (int)_FrameWidth.Value);
-        private void _FrameHeight_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.FrameHeight = (int)_FrameHeight.Value);
-        private void _FrameWidthAuto_Click(object sender, EventArgs e) => LayoutChanged(() => _FrameWidth.Enabled = !(L.FrameWidthAuto = _FrameWidthAuto.Checked));
-        private void _FrameHeightAuto_Click(object sender, EventArgs e) => LayoutChanged(() => _FrameHeight.Enabled = !(L.FrameHeightAuto = _FrameHeightAuto.Checked));
-        private void _FrameKeepAspect_Click(object sender, EventArgs e) => LayoutChanged(() => L.FrameKeepAspect = _FrameKeepAspect.Checked);
-        private void _FrameCrop_Click(object sender, EventArgs e) => LayoutChanged(() => L.FrameCrop = _FrameCrop.Checked);
-        private void _FrameMargin_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.FrameMargin = (int)_FrameMargin.Value);
-        private void _FrameShowBorder_Click(object sender, EventArgs e) => LayoutChanged(() => L.FrameBorder = _FrameShowBorder.Checked);
-        private void _FrameBorderColor_ColorChanged() => LayoutChanged(() => L.FrameBorderColor = _FrameBorderColor.Color);
-        private void _FrameBorderSize_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.FrameBorderSize = (int)_FrameBorderSize.Value);
-        private void _FrameBackgroundColor_ColorChanged() => LayoutChanged(() => L.FrameBackgroundColor = _FrameBackgroundColor.Color);
-        private void _FrameTransparent_Click(object sender, EventArgs e) => LayoutChanged(() => L.FrameBackgroundTransparent = _FrameTransparent.Checked);
-        private void _FrameShowShadow_Click(object sender, EventArgs e) => LayoutChanged(() => L.FrameShadow = _FrameShowShadow.Checked);
-        private void _FrameShadowColor_ColorChanged() => LayoutChanged(() => L.FrameShadowColor = _FrameShadowColor.Color);
-        private void _FrameShadowOffset_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.FrameShadowOffset = new Point((int)_FrameShadowOffset.Value, (int)_FrameShadowOffset.Value));
-        private void _FrameShadowOpacity_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.FrameShadowOpacity = (int)_FrameShadowOpacity.Value);
-        private void _FrameShadowRounding_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.FrameShadowRounding = (int)_FrameShadowRounding.Value);
-        private void _FrameShowInfo_Click(object sender, EventArgs e) => LayoutChanged(() => L.FrameShowInfo = _FrameShowInfo.Checked);
-        private void cmdFrameFont_Click(object sender, EventArgs e) => SetFont(L.FrameInfoFont, lbFrameFont, AskFont(L.FrameInfoFont.Font));
-        private void _FrameForeColor_ColorChanged() => LayoutChanged(() => L.FrameInfoFont.Colors.Color = _FrameForeColor.Color);
-        private void _FrameTextShadowColor_ColorChanged() => LayoutChanged(() => L.FrameInfoFont.Colors.ShadowColor = _FrameTextShadowColor.Color);
-        private void _FrameFontShadow_Click(object sender, EventArgs e) => LayoutChanged(() => L.FrameInfoFont.Shadow = _FrameFontShadow.Checked);
-        private void _FrameFontShadowOffset_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.FrameInfoFont.ShadowOffset = new Point((int)_FrameFontShadowOffset.Value, (int)_FrameFontShadowOffset.Value));
-        private void _FrameFontMargin_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => L.FrameInfoFont.Margin = (int)_FrameFontMargin.Value);
+        private void _FrameWidth_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameWidth = (int)_FrameWidth.Value);
+        private void _FrameHeight_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameHeight = (int)_FrameHeight.Value);
+        private void _FrameWidthAuto_Click(object sender, EventArgs e) => LayoutChanged(() => _FrameWidth.Enabled = !(SheetLayout.FrameWidthAuto = _FrameWidthAuto.Checked));
+        private void _FrameHeightAuto_Click(object sender, EventArgs e) => LayoutChanged(() => _FrameHeight.Enabled = !(SheetLayout.FrameHeightAuto = _FrameHeightAuto.Checked));
+        private void _FrameKeepAspect_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameKeepAspect = _FrameKeepAspect.Checked);
+        private void _FrameCrop_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameCrop = _FrameCrop.Checked);
+        private void _FrameMargin_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameMargin = (int)_FrameMargin.Value);
+        private void _FrameShowBorder_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameBorder = _FrameShowBorder.Checked);
+        private void _FrameBorderColor_ColorChanged() => LayoutChanged(() => SheetLayout.FrameBorderColor = _FrameBorderColor.Color);
+        private void _FrameBorderSize_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameBorderSize = (int)_FrameBorderSize.Value);
+        private void _FrameBackgroundColor_ColorChanged() => LayoutChanged(() => SheetLayout.FrameBackgroundColor = _FrameBackgroundColor.Color);
+        private void _FrameTransparent_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameBackgroundTransparent = _FrameTransparent.Checked);
+        private void _FrameShowShadow_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameShadow = _FrameShowShadow.Checked);
+        private void _FrameShadowColor_ColorChanged() => LayoutChanged(() => SheetLayout.FrameShadowColor = _FrameShadowColor.Color);
+        private void _FrameShadowOffset_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameShadowOffset = new Point((int)_FrameShadowOffset.Value, (int)_FrameShadowOffset.Value));
+        private void _FrameShadowOpacity_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameShadowOpacity = (int)_FrameShadowOpacity.Value);
+        private void _FrameShadowRounding_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameShadowRounding = (int)_FrameShadowRounding.Value);
+        private void _FrameShowInfo_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameShowInfo = _FrameShowInfo.Checked);
+        private void cmdFrameFont_Click(object sender, EventArgs e) => SetFont(SheetLayout.FrameInfoFont, lbFrameFont, AskFont(SheetLayout.FrameInfoFont.Font));
+        private void _FrameForeColor_ColorChanged() => LayoutChanged(() => SheetLayout.FrameInfoFont.Colors.Color = _FrameForeColor.Color);
+        private void _FrameTextShadowColor_ColorChanged() => LayoutChanged(() => SheetLayout.FrameInfoFont.Colors.ShadowColor = _FrameTextShadowColor.Color);
+        private void _FrameFontShadow_Click(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameInfoFont.Shadow = _FrameFontShadow.Checked);
+        private void _FrameFontShadowOffset_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameInfoFont.ShadowOffset = new Point((int)_FrameFontShadowOffset.Value, (int)_FrameFontShadowOffset.Value));
+        private void _FrameFontMargin_ValueChanged(object sender, EventArgs e) => LayoutChanged(() => SheetLayout.FrameInfoFont.Margin = (int)_FrameFontMargin.Value);
 
         private void _FrameInfoAlignment_Changed() => LayoutChanged(() => {
-            L.FrameInfoFont.StringFormat.Alignment = _FrameInfoAlignment.HorizontalAlignment;
-            L.FrameInfoFont.StringFormat.LineAlignment = _FrameInfoAlignment.VerticalAlignment;
+            SheetLayout.FrameInfoFont.StringFormat.Alignment = _FrameInfoAlignment.HorizontalAlignment;
+            SheetLayout.FrameInfoFont.StringFormat.LineAlignment = _FrameInfoAlignment.VerticalAlignment;
         });
 
         // Output Files tab

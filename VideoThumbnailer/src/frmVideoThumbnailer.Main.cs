@@ -157,7 +157,7 @@ namespace VideoThumbnailer {
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e) {
             var links = new[] {
-                new Tuple<string, Action>("Homepage", cTools.ShowHomie),
+                new Tuple<string, Action>("Homepage", cTools.ShowHomepage),
                 new Tuple<string, Action>("FFmpeg", cTools.ShowFFmpegWebsite),
                 new Tuple<string, Action>("FFmpeg.AutoGen", cTools.Show_FFMPEG_AUTOGEN_Website),
                 new Tuple<string, Action>("EmguFFmpeg", cTools.Show_EmguFFmpeg_Website)
